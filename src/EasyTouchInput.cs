@@ -8,7 +8,7 @@ namespace Opsive.ThirdPersonController.Input
     /// </summary>
     public class EasyTouchInput : PlayerInput
     {
-        private int m_DoubleTapFrame;
+        private int m_DoubleTapFrame = -2;
         private bool m_AllowGameplayInput = true;
 
         private void OnEnable()
